@@ -3,7 +3,7 @@ namespace PRESISTENTCOMLib
     using System;
     using System.Runtime.InteropServices;
 
-    [Guid("BE60F9C3-26C3-4E41-95CD-8811CDC7A9DD"), TypeIdentifier, ComImport]
+    [Guid("BE60F9C3-26C3-4E41-95CD-8811CDC7A9DD"), ComImport]
     public interface IPsetItemCol
     {
         /// <summary>
