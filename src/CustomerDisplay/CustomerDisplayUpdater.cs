@@ -46,14 +46,15 @@ namespace CustomerDisplay
     {
         #region Set customer display
         /// <summary>
-        /// Channel is created once on first use and shared by all instances; it is not guarded
-        /// against two threads creating it at once.
+        /// Channel is created on first use, and again once it has faulted, and shared by all instances;
+        /// it is not guarded against two threads creating it at once.
         /// </summary>
         public static ICustomerDisplay CustomerDisplay
         {
             get
             {
-                if (_CustomerDisplay == null)
+                if (_CustomerDisplay == null || ((System.ServiceModel.ICommunicationObject)_CustomerDisplay).State
+                    == System.ServiceModel.CommunicationState.Faulted)
                 {
                     var httpBinding = new System.ServiceModel.BasicHttpBinding();
                     var target = new System.ServiceModel.EndpointAddress("http://localhost:8005/CustomerDisplay");
