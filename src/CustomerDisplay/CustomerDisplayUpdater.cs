@@ -20,7 +20,7 @@ namespace CustomerDisplay
             for (int i = 0; i != collection.Count(); i++)
             {
                 //use Item(i + 1) instead of Item(i) because indexing starts from 1
-                result.Add((T)(object)collection.Item(i + 1)); //first cast to object because it is from a COM process
+                result.Add((T)collection.Item(i + 1));
             }
             return result;
         }
@@ -34,7 +34,7 @@ namespace CustomerDisplay
             for (short i = 0; i != collection.Count; i++)
             {
                 //use Item(i + 1) instead of Item(i) because indexing starts from 1
-                result.Add((T)(object)collection.GetAt((short)(i + 1))); //first cast to object because it is from a COM process
+                result.Add((T)collection.GetAt((short)(i + 1)));
             }
             return result;
         }
