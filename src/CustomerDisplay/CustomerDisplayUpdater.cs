@@ -91,13 +91,9 @@ namespace CustomerDisplay
             dd.Items = itemsList;
             // Locale 1033 fixes the separators, e.g. 1234.5 becomes "1,234.50" whatever the till's
             // culture; an empty order gives "0.00".
-            dd.TotalStr =  (from item in itemsList
-                                        select item.Price into price
-                                        select price).Sum( price => price).ToString("N2",
+            dd.TotalStr = itemsList.Sum(item => item.Price).ToString("N2",
                                              new System.Globalization.CultureInfo(1033));
-            dd.Total = (from item in itemsList
-                                     select item.Price into price
-                                     select price).Sum(price => price);
+            dd.Total = itemsList.Sum(item => item.Price);
             // Display failures are swallowed so the till keeps working when the display service is
             // down.
             try
